@@ -1,0 +1,5 @@
+namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping.OrderCreate;
+
+public class ApiOrderCreateRequest : ApiRequest<OrderCreateRequest>
+{
+}

@@ -1,0 +1,8 @@
+namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping.OrderCreate;
+
+/// <summary>
+/// 下单响应
+/// </summary>
+public class ApiOrderCreateResponse : ApiRequest<ApiResultData<OrderCreateRequest>>
+{
+}
