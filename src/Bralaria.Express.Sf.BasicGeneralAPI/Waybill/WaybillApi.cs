@@ -3,7 +3,7 @@ using System.Text.Json;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
-using Bralaria.Aliyun.Oss;
+using Bralaria.Express.Sf.Utils.AliyunOss;
 using Bralaria.Express.Sf.BasicGeneralAPI.Waybill.CloudPrintingWaybilltoPDF;
 using Bralaria.Express.Sf.BasicGeneralAPI.Waybill.PdfPush;
 using Bralaria.Express.Sf.DbContexts.SfExpressDb;

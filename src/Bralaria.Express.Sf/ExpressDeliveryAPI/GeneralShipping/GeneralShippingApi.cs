@@ -1,3 +1,4 @@
+using ConfigModels = Bralaria.Express.Sf.Utils.Config.ConfigModels;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;
 using Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping.OrderCancel;
