@@ -45,7 +45,7 @@ public class SfTokenManagerService : ISfTokenManagerService
         var value = await GetToken();
         // 如果成功获取到响应，将access_token保存在缓存中
         token = value?.AccessToken;
-        if (value != null)
+        if (!string.IsNullOrEmpty(token))
         {
             // 将令牌添加到缓存中，并设置缓存项的过期时间等于令牌的剩余时间
             _cache.Set("CpToSfApiToken", token, TimeSpan.FromSeconds(value.ExpiresIn));
