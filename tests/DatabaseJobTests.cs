@@ -1,3 +1,4 @@
+using System.ComponentModel.DataAnnotations;
 using System.Text;
 using System.Text.Json;
 using Belnoria.WedaDataSource.Services.Belnoria;
@@ -83,13 +84,18 @@ public class DatabaseJobTests : IDisposable
     public async Task OrderStatePushAsync_KeepsTheState()
     {
         var requestId = Guid.NewGuid();
-        var request = new OrderStatePushRequest { RequestId = requestId.ToString(), OrderStates = [State()] };
+        var monthly = State(); // a monthly-settlement customer's state comes with no order number
+        monthly.OrderNo = null;
+        monthly.WaybillNo = "SF1000000002";
+        Assert.True(Validator.TryValidateObject(monthly, new ValidationContext(monthly), null, validateAllProperties: true));
+        var request = new OrderStatePushRequest { RequestId = requestId.ToString(), OrderStates = [State(), monthly] };
 
         var response = await _host.InScope(p => p.GetRequiredService<IRegistrationInquiryApi>().OrderStatePushAsync(request));
 
         Assert.Equal("0000", response.ReturnCode);
-        var row = Assert.Single(await _host.InDb(db => db.OrderStateInfos.ToListAsync()));
-        Assert.Equal((requestId, "05-40003", "SF1000000001", new DateTime(2024, 8, 8, 10, 0, 0)), (row.RequestId, row.OrderStateCode, row.WaybillNo, row.TimeStamp));
+        var rows = await _host.InDb(db => db.OrderStateInfos.OrderBy(r => r.WaybillNo).ToListAsync());
+        Assert.Equal((requestId, "05-40003", "SF1000000001", new DateTime(2024, 8, 8, 10, 0, 0)), (rows[0].RequestId, rows[0].OrderStateCode, rows[0].WaybillNo, rows[0].TimeStamp));
+        Assert.Equal(("SF1000000002", null), (rows[1].WaybillNo, rows[1].OrderNo));
     }
 
     [Fact]

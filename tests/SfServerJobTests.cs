@@ -1,3 +1,4 @@
+using System.Text.Json;
 using Bralaria.Express.Sf.BasicGeneralAPI.Waybill;
 using Bralaria.Express.Sf.BasicGeneralAPI.Waybill.CloudPrintingWaybilltoPDF;
 using Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping;
@@ -71,6 +72,13 @@ public class SfServerJobTests(SfServerFixture fixture) : IClassFixture<SfServerF
     }
 
     [Fact]
+    public async Task GetTokenAsync_FromManyScopesAtOnce_EachGetsAToken()
+    {
+        for (var round = 0; round < 20; round++)
+            await Task.WhenAll(Enumerable.Range(0, 300).Select(_ => Task.Run(() => InScope(p => p.GetRequiredService<ISfTokenManagerService>().GetTokenAsync()))));
+    }
+
+    [Fact]
     public async Task GetTokenAsync_WithAWrongSecret_Throws()
     {
         using var host = new SfExpressTestHost(fixture.Url, secret: "wrong-secret");
@@ -86,7 +94,10 @@ public class SfServerJobTests(SfServerFixture fixture) : IClassFixture<SfServerF
             var api = p.GetRequiredService<IGeneralShippingApi>();
             var orderId = (await p.GetRequiredService<IOrderIdService>().GetOrderIdAsync()).ToString();
 
-            var created = await api.CreateOrder(RequestId(), NewOrder(orderId));
+            var order = NewOrder(orderId);
+            order.IsReturnSignBackRouteLabel = 1;
+            Assert.Contains("\"isReturnSignBackRouteLabel\":1", JsonSerializer.Serialize(order)); // msgData as it is posted
+            var created = await api.CreateOrder(RequestId(), order);
             Assert.Equal("A1000", created.ApiResultCode);
             var waybillNo = Assert.Single(created.ApiResultData.MsgData.WaybillNoInfoList).WaybillNo;
             Assert.StartsWith("SF", waybillNo);

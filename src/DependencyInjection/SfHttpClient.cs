@@ -13,7 +13,7 @@ namespace Bralaria.Express.Sf.Utils;
 /// </summary>
 public abstract class SfHttpClient
 {
-    private static readonly HttpClient HttpClient = new HttpClient();
+    private static readonly HttpClient HttpClient = new HttpClient { DefaultRequestHeaders = { Accept = { new MediaTypeWithQualityHeaderValue("application/json") } } };
     private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
     /// <summary>
@@ -26,9 +26,6 @@ public abstract class SfHttpClient
     public static async Task<String> PostFormDataAsync<TRequest>(string url, TRequest requestData) where TRequest : ISerializable
     {
         string loggerTraceId = Guid.NewGuid().ToString();
-
-        HttpClient.DefaultRequestHeaders.Accept.Clear();
-        HttpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
         if (requestData == null)
         {

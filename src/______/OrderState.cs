@@ -8,7 +8,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry.OrderStateP
         /// 订单号
         /// 现结客户：必填 月结客户：非必填
         /// </summary>
-        [System.ComponentModel.DataAnnotations.Required]
         [System.ComponentModel.DataAnnotations.StringLength(64, ErrorMessage = "OrderNo can't be longer than 64 characters.")]
         [JsonPropertyName("orderNo")]
         public string OrderNo { get; set; }

@@ -168,7 +168,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping.OrderCreate
         [StringLength(100, ErrorMessage = "MerchantPayOrderNo cannot be longer than 100 characters.")]
         [JsonPropertyName("merchantPayOrderNo")]
         public string MerchantPayOrderNo { get; set; }
-        [JsonPropertyName("isReturnSignBackRoute label")]
+        [JsonPropertyName("isReturnSignBackRouteLabel")]
         public int? IsReturnSignBackRouteLabel { get; set; }
         /// <summary>
         /// 是否需要路由标签 （0或1：0：不需要返回,1：需要返回，默认为0）

@@ -3,6 +3,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping.OrderCreate;
 /// <summary>
 /// 下单响应
 /// </summary>
-public class ApiOrderCreateResponse : ApiRequest<ApiResultData<OrderCreateRequest>>
+public class ApiOrderCreateResponse : ApiResponse<ApiResultData<OrderCreateResponse>>
 {
 }
