@@ -68,8 +68,8 @@ public static class ServiceCollectionExtensions
             // 在应用启动时尝试迁移或创建数据库
             using (var scope = services.BuildServiceProvider().CreateScope())
             {
-                var sdbycontext = scope.ServiceProvider.GetRequiredService<SfExpressDbContext>();
-                sdbycontext.MigrateDatabase();
+                var dbContext = scope.ServiceProvider.GetRequiredService<SfExpressDbContext>();
+                dbContext.MigrateDatabase();
             }
 
             services.AddBelnoriaWedaDataSource(configuration);

@@ -42,13 +42,13 @@ public class SfTokenManagerService : ISfTokenManagerService
         // 尝试从缓存获取令牌
         if (_cache.TryGetValue<string>("CpToSfApiToken", out var token)) return token;
 
-        var value = await GetToken();
+        var tokenResponse = await GetToken();
         // 如果成功获取到响应，将access_token保存在缓存中
-        token = value?.AccessToken;
+        token = tokenResponse?.AccessToken;
         if (!string.IsNullOrEmpty(token))
         {
             // 将令牌添加到缓存中，并设置缓存项的过期时间等于令牌的剩余时间
-            _cache.Set("CpToSfApiToken", token, TimeSpan.FromSeconds(value.ExpiresIn));
+            _cache.Set("CpToSfApiToken", token, TimeSpan.FromSeconds(tokenResponse.ExpiresIn));
             _logger.LogWarning("Token is not in the cache, get a new one");
             return token;
         }

@@ -123,7 +123,7 @@ public class WaybillApi : IWaybillApi
     /// <inheritdoc />
     public async Task<PdfPushResponse> PdfPush(PdfPushRequest pdfPushRequest)
     {
-        var pdfRequestParse = PdfRequestParse(pdfPushRequest);
+        var pdfRequestParse = ParsePdfPushRequest(pdfPushRequest);
 
         var pdfFileStream = pdfRequestParse.PdfFileStream;
 
@@ -146,7 +146,7 @@ public class WaybillApi : IWaybillApi
         //构架pdf的下载链接
         var expireSeconds = 3600;
         var expireDatetime = DateTime.Now.AddSeconds(expireSeconds - 60);//60s是为了防止时间差导致的下载失败
-        var pdfDownloadUrlFormAliyunOss = _expressPdfAliyunOssService.GetFileUrlByFileNameAndTime(fileName, expireSeconds);
+        var pdfDownloadUrlFromAliyunOss = _expressPdfAliyunOssService.GetFileUrlByFileNameAndTime(fileName, expireSeconds);
 
         var pdfFileNameParse = PdfFileNameParser.Parse(fileName);
 
@@ -156,7 +156,7 @@ public class WaybillApi : IWaybillApi
             expressPdfInfo.ExpressPdfDownLoadUrl = new ExpressPdfDownLoadUrl
             {
                 ExpireTime = expireDatetime,
-                Url = pdfDownloadUrlFormAliyunOss,
+                Url = pdfDownloadUrlFromAliyunOss,
             };
             _dbContext.ExpressPdfInfos.Update(expressPdfInfo);
         }
@@ -168,7 +168,7 @@ public class WaybillApi : IWaybillApi
                 FileName = fileName,
                 ExpressPdfDownLoadUrl = new ExpressPdfDownLoadUrl
                 {
-                    Url = pdfDownloadUrlFormAliyunOss,
+                    Url = pdfDownloadUrlFromAliyunOss,
                     ExpireTime = expireDatetime
                 },
                 ClientCode = pdfFileNameParse.ClientCode,
@@ -189,12 +189,12 @@ public class WaybillApi : IWaybillApi
             Message = "success",
             FileName = fileName,
             ExpireDatetime = expireDatetime.ToString(System.Globalization.CultureInfo.InvariantCulture),
-            FileUrl = pdfDownloadUrlFormAliyunOss,
+            FileUrl = pdfDownloadUrlFromAliyunOss,
             DbChangeCount = effectRowCount
         };
     }
 
-    private PdfRequestParse PdfRequestParse(PdfPushRequest pdfPushRequest)
+    private PdfRequestParse ParsePdfPushRequest(PdfPushRequest pdfPushRequest)
     {
         _logger.LogWarning("-------------------------收到面单推送-------------------------");
         const string serviceCode = "COM_PUSH_CLOUD_PRINT_WAYBILLS";
@@ -215,9 +215,9 @@ public class WaybillApi : IWaybillApi
         {
             throw new Exception("fileContent is null 运单号:" + waybillNo);
         }
-        var array = Convert.FromBase64String(fileContent);
+        var fileBytes = Convert.FromBase64String(fileContent);
 
-        MemoryStream pdfFileStream = new(array)
+        MemoryStream pdfFileStream = new(fileBytes)
         {
             Position = 0
         };

@@ -37,7 +37,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
         public async Task<ApiResponse<ApiResultData<OrderCreateResponse>>> CreateOrder(string requestId, OrderCreateRequest orderCreateRequest)
         {
 
-            string signatureString = await _sfTokenManagerService.GetTokenAsync();
+            string accessToken = await _sfTokenManagerService.GetTokenAsync();
 
             if (_sfExpressConfigurationOptions.Value.TokenConfig == null)
             {
@@ -65,7 +65,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             {
                 RequestId = requestId,
                 PartnerId = _sfExpressConfigurationOptions.Value.TokenConfig.PartnerId,
-                AccessToken = signatureString,
+                AccessToken = accessToken,
                 MsgData = orderCreateRequest,
                 ServiceCode = orderCreateConfig.ServiceCode
             };
@@ -120,7 +120,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
         public async Task<ApiResponse<ApiResultData<OrderUpdateResponse>>> UpdateOrder(string requestId, OrderUpdateRequest orderUpdateRequest)
         {
 
-            string signatureString = await _sfTokenManagerService.GetTokenAsync();
+            string accessToken = await _sfTokenManagerService.GetTokenAsync();
 
             if (_sfExpressConfigurationOptions.Value.TokenConfig == null)
             {
@@ -148,7 +148,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             {
                 RequestId = requestId,
                 PartnerId = _sfExpressConfigurationOptions.Value.TokenConfig.PartnerId,
-                AccessToken = signatureString,
+                AccessToken = accessToken,
                 MsgData = orderUpdateRequest,
                 ServiceCode = orderUpdateConfig.ServiceCode
             };
@@ -207,7 +207,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
         //确认下单
         public async Task<ApiResponse<ApiResultData<OrderConfirmResponse>>> ConfirmOrder(string requestId, OrderConfirmRequest orderConfirmRequest)
         {
-            string signatureString = await _sfTokenManagerService.GetTokenAsync();
+            string accessToken = await _sfTokenManagerService.GetTokenAsync();
 
             if (_sfExpressConfigurationOptions.Value.TokenConfig == null)
             {
@@ -235,7 +235,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             {
                 RequestId = requestId,
                 PartnerId = _sfExpressConfigurationOptions.Value.TokenConfig.PartnerId,
-                AccessToken = signatureString,
+                AccessToken = accessToken,
                 MsgData = orderConfirmRequest,
                 ServiceCode = orderConfirmConfig.ServiceCode
             };
@@ -297,7 +297,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             {
 
 
-                string signatureString = await _sfTokenManagerService.GetTokenAsync();
+                string accessToken = await _sfTokenManagerService.GetTokenAsync();
 
                 if (_sfExpressConfigurationOptions.Value.TokenConfig == null)
                 {
@@ -325,7 +325,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 {
                     RequestId = requestId,
                     PartnerId = _sfExpressConfigurationOptions.Value.TokenConfig.PartnerId,
-                    AccessToken = signatureString,
+                    AccessToken = accessToken,
                     MsgData = orderCancelRequest,
                     ServiceCode = orderCancelConfig.ServiceCode
                 };
@@ -394,7 +394,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
         public async Task<ApiResponse<ApiResultData<OrderResultQueryResponse>>> QueryOrderResult(string requestId, OrderResultQueryRequest orderResultQueryRequest)
         {
 
-            string signatureString = await _sfTokenManagerService.GetTokenAsync();
+            string accessToken = await _sfTokenManagerService.GetTokenAsync();
             #region 校验
 
             if (_sfExpressConfigurationOptions.Value.TokenConfig == null)
@@ -424,7 +424,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             {
                 RequestId = requestId,
                 PartnerId = _sfExpressConfigurationOptions.Value.TokenConfig.PartnerId,
-                AccessToken = signatureString,
+                AccessToken = accessToken,
                 MsgData = orderResultQueryRequest,
                 ServiceCode = orderResultQueryConfig.ServiceCode
             };
@@ -481,7 +481,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
         //路由查询
         public async Task<ApiResponse<ApiResultData<RouteQueryResponse>>> QueryRoute(string requestId, RouteQueryRequest routeQueryRequest)
         {
-            string signatureString = await _sfTokenManagerService.GetTokenAsync();
+            string accessToken = await _sfTokenManagerService.GetTokenAsync();
 
             #region 校验
 
@@ -512,7 +512,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             {
                 RequestId = requestId,
                 PartnerId = _sfExpressConfigurationOptions.Value.TokenConfig.PartnerId,
-                AccessToken = signatureString,
+                AccessToken = accessToken,
                 MsgData = routeQueryRequest,
                 ServiceCode = routeQueryConfig.ServiceCode
             };

@@ -252,7 +252,7 @@ public class RegistrationInquiryApi(SfExpressDbContext dbContext, IRankCertWedaD
     }
     public async Task<OrderStatePushResponse> OrderStatePushAsync(OrderStatePushRequest request)
     {
-        var successRoutePushResponse = new OrderStatePushResponse
+        var successOrderStatePushResponse = new OrderStatePushResponse
         {
             ReturnCode = "0000",
             ReturnMsg = "成功"
@@ -300,7 +300,7 @@ public class RegistrationInquiryApi(SfExpressDbContext dbContext, IRankCertWedaD
                 await _dbContext.OrderStateInfos.AddAsync(orderState);
             }
             await _dbContext.SaveChangesAsync();
-            return successRoutePushResponse;
+            return successOrderStatePushResponse;
         }
         catch (Exception e)
         {

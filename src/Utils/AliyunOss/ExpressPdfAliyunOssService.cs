@@ -23,20 +23,20 @@ namespace Bralaria.Express.Sf.Utils.AliyunOss
         public async Task<OssResult<PutObjectResult>> PushExpressPdfToOss(string fileName,
             Stream stream)
         {
-            var ListFileResult = await _ossClient.ListBucketsAsync("oss-cn-shanghai");
-            _nLogger.Warn($"{ListFileResult.IsSuccess.ToString()}:{ListFileResult.ErrorMessage}");
+            var listBucketsResult = await _ossClient.ListBucketsAsync("oss-cn-shanghai");
+            _nLogger.Warn($"{listBucketsResult.IsSuccess.ToString()}:{listBucketsResult.ErrorMessage}");
 
-            var rev = await _ossClient.PutObjectAsync(_pdfBucket, fileName, stream);
+            var putObjectResult = await _ossClient.PutObjectAsync(_pdfBucket, fileName, stream);
 
-            if (! rev.IsSuccess)
+            if (! putObjectResult.IsSuccess)
             {
                 var msg =
-                    $"存储到Oss失败,错误日志:{rev.ErrorMessage} \r\n {rev.ErrorResult}";
+                    $"存储到Oss失败,错误日志:{putObjectResult.ErrorMessage} \r\n {putObjectResult.ErrorResult}";
                 _nLogger.Error(msg);
                 throw new Exception(msg);
             }
-            _nLogger.Warn($"Put  object  {rev.IsSuccess} {rev.ErrorMessage}  Etag:{rev.SuccessResult.ETag}");
-            return rev;
+            _nLogger.Warn($"Put  object  {putObjectResult.IsSuccess} {putObjectResult.ErrorMessage}  Etag:{putObjectResult.SuccessResult.ETag}");
+            return putObjectResult;
         }
 
         public string GetFileUrlByFileNameAndTime(string fileName, int expireTime = 3600)

@@ -4,16 +4,16 @@ namespace Bralaria.Express.Sf.Utils.Config
 {
     public class SfExpressConfigReader
     {
-        private IConfiguration cu;
+        private IConfiguration _configuration;
         public SfExpressConfigReader(IConfiguration configuration) {
-            cu = configuration;
+            _configuration = configuration;
         }
 
         public SfExpressConfiguration GetSfExpressConfiguration()
         {
-            var s = new SfExpressConfiguration();
-            cu.GetSection("SfExpressConfig").Bind(s);
-            return s;
+            var sfExpressConfiguration = new SfExpressConfiguration();
+            _configuration.GetSection("SfExpressConfig").Bind(sfExpressConfiguration);
+            return sfExpressConfiguration;
         }
 
     }

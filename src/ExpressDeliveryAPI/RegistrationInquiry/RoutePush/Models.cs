@@ -66,12 +66,12 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry.RoutePush
         public override string ToString()
         {
 
-            PropertyInfo[] ps = this.GetType().GetProperties();
+            PropertyInfo[] properties = this.GetType().GetProperties();
             StringBuilder sb = new StringBuilder();
-            foreach (PropertyInfo p in ps)
+            foreach (PropertyInfo property in properties)
             {
-                object o = p.GetValue(this, null);
-                sb.AppendLine(p.Name + ": " + o);
+                object value = property.GetValue(this, null);
+                sb.AppendLine(property.Name + ": " + value);
             }
             return sb.ToString();
         }
