@@ -20,15 +20,14 @@ public class RequiredIfOtherPropertyEqualsValueAttribute : ValidationAttribute
 
     protected override ValidationResult IsValid(object? value, ValidationContext validationContext)
     {
-        var instance = validationContext;
-        var type = instance.ObjectType;
+        var type = validationContext.ObjectType;
         var property = type.GetProperty(_comparisonProperty);
         if (property == null)
         {
             throw new ArgumentException("Property with this name not found");
         }
 
-        var comparisonValue = property.GetValue(instance.ObjectInstance);
+        var comparisonValue = property.GetValue(validationContext.ObjectInstance);
 
         if (comparisonValue is string strValue && strValue == _desiredValue && value == null)
         {

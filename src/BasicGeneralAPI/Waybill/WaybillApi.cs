@@ -204,7 +204,6 @@ public class WaybillApi : IWaybillApi
 
         var fileContent = msgDataObject.Content;
         var fileName = msgDataObject.FileName;
-        _ = msgDataObject.FileType;
         var waybillNo = msgDataObject.WaybillNo;
 
         if (!isServiceCodeValid)

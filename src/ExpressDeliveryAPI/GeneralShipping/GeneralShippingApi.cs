@@ -111,7 +111,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
 
             }
 
-            _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n"); ;
+            _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n");
 
             return resultApiResponse;
         }
@@ -377,7 +377,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                     throw new SfApiResponseException("ApiRequestId:" + apiRequest.RequestId + " ,apiResponse.ApiResultData.MsgData is null");
 
                 }
-                _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n"); ;
+                _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n");
 
                 return resultApiResponse;
             }
@@ -473,7 +473,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
 
             }
 
-            _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n"); ;
+            _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n");
 
             return resultApiResponse;
         }
@@ -559,7 +559,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
 
             }
 
-            _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n"); ;
+            _logger.LogDebug("\n ApiRequestSucess:" + apiRequest.RequestId + "\n");
             return resultApiResponse;
         }
     }

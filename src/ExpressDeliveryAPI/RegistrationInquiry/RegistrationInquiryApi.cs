@@ -279,20 +279,20 @@ public class RegistrationInquiryApi(SfExpressDbContext dbContext, IRankCertWedaD
             }
 
             // 创建并填充OrderStateInfo列表
-            List<OrderStateInfo> orderStates = request.OrderStates.Select(orderState => new { orderState, requestIdGuid = Guid.Parse(request.RequestId) }).Select(b => new { b.orderState, b.requestIdGuid, timeStamp = DateTime.Parse(b.orderState.LastTime) }).Select(b => new OrderStateInfo
+            List<OrderStateInfo> orderStates = request.OrderStates.Select(orderState => new OrderStateInfo
             {
-                RequestId = b.requestIdGuid,
-                TimeStamp = b.timeStamp,
-                WaybillNo = b.orderState.WaybillNo,
-                OrderNo = b.orderState.OrderNo,
-                OrderStateCode = b.orderState.OrderStateCode,
-                OrderStateDesc = b.orderState.OrderStateDesc,
-                EmpCode = b.orderState.EmpCode,
-                EmpPhone = b.orderState.EmpPhone,
-                NetCode = b.orderState.NetCode,
-                LastTime = b.orderState.LastTime,
-                BookTime = b.orderState.BookTime,
-                CarrierCode = b.orderState.CarrierCode
+                RequestId = Guid.Parse(request.RequestId),
+                TimeStamp = DateTime.Parse(orderState.LastTime),
+                WaybillNo = orderState.WaybillNo,
+                OrderNo = orderState.OrderNo,
+                OrderStateCode = orderState.OrderStateCode,
+                OrderStateDesc = orderState.OrderStateDesc,
+                EmpCode = orderState.EmpCode,
+                EmpPhone = orderState.EmpPhone,
+                NetCode = orderState.NetCode,
+                LastTime = orderState.LastTime,
+                BookTime = orderState.BookTime,
+                CarrierCode = orderState.CarrierCode
             }).ToList();
 
             foreach (var orderState in orderStates)

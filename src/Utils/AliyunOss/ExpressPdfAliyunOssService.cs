@@ -24,7 +24,7 @@ namespace Bralaria.Express.Sf.Utils.AliyunOss
             Stream stream)
         {
             var listBucketsResult = await _ossClient.ListBucketsAsync("oss-cn-shanghai");
-            _nLogger.Warn($"{listBucketsResult.IsSuccess.ToString()}:{listBucketsResult.ErrorMessage}");
+            _nLogger.Warn($"{listBucketsResult.IsSuccess}:{listBucketsResult.ErrorMessage}");
 
             var putObjectResult = await _ossClient.PutObjectAsync(_pdfBucket, fileName, stream);
 
@@ -43,7 +43,7 @@ namespace Bralaria.Express.Sf.Utils.AliyunOss
         {
             var url = _ossClient.GetFileDownloadLink(_pdfBucket, fileName, expireTime);
             _nLogger.Info($"RequestPdfUrl From Oss \r\n FileName: {fileName} \r\n Url: {url} \r\n ExpireTime: {expireTime}");
-            return _ossClient.GetFileDownloadLink(_pdfBucket, fileName, expireTime);
+            return url;
         }
     }
 }
