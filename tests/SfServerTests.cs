@@ -37,7 +37,7 @@ public sealed class SfServerFixture : IAsyncLifetime
     }
 }
 
-public class SfServerJobTests(SfServerFixture fixture) : IClassFixture<SfServerFixture>
+public class SfServerTests(SfServerFixture fixture) : IClassFixture<SfServerFixture>
 {
     private Task<T> InScope<T>(Func<IServiceProvider, Task<T>> action) => fixture.Host.InScope(action);
 

@@ -13,7 +13,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace Bralaria.Express.Sf.Tests;
 
-public class DatabaseJobTests : IDisposable
+public class DatabaseTests : IDisposable
 {
     private readonly SfExpressTestHost _host = new();
 
