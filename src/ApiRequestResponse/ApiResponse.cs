@@ -18,7 +18,7 @@ public class ApiResponse<T> : BaseResponse
     public string? ApiResultDataJson { get; set; }
 
     /// <summary>
-    /// 特殊业务数据 需要反编译
+    /// 特殊业务数据 需要反序列化
     /// </summary>
     [JsonIgnore]
     public T? ApiResultData

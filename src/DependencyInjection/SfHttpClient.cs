@@ -9,7 +9,7 @@ using NLog;
 namespace Bralaria.Express.Sf.Utils;
 
 /// <summary>
-/// 顺丰HTTP客户端用于POST顺丰接口FROM数据请求
+/// 顺丰HTTP客户端用于POST顺丰接口FORM数据请求
 /// </summary>
 public abstract class SfHttpClient
 {
