@@ -1,7 +1,9 @@
 using Bralaria.Express.Sf.DbContexts.SfExpressDb;
+using Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using SfExpressServer;
 
 namespace Bralaria.Express.Sf.Tests;
 
@@ -31,14 +33,14 @@ public sealed class SfExpressTestHost : IDisposable
             ["SfExpressConfig:TokenConfig:Secret"] = secret,
             ["SfExpressConfig:TokenConfig:TokenUrl"] = $"{sfServerUrl}/oauth2/accessToken",
             ["SfExpressConfig:BasicGeneralApiConfig:Waybill:CloudPrintingWaybillToPdf:CnUrl"] = $"{sfServerUrl}/std/service",
-            ["SfExpressConfig:BasicGeneralApiConfig:Waybill:CloudPrintingWaybillToPdf:ServiceCode"] = "COM_RECE_CLOUD_PRINT_WAYBILLS",
+            ["SfExpressConfig:BasicGeneralApiConfig:Waybill:CloudPrintingWaybillToPdf:ServiceCode"] = SfOrderBook.CloudPrintServiceCode,
             ["AliyunOssConfig:Endpoint"] = OssFolder,
             ["AliyunOssConfig:AccessKeyId"] = "test-key-id",
             ["AliyunOssConfig:AccessKeySecret"] = "test-key-secret",
         };
-        foreach (var (name, code) in new[] { ("OrderCreateConfig", "EXP_RECE_CREATE_ORDER"), ("OrderUpdateConfig", "EXP_RECE_UPDATE_ORDER"),
-                     ("OrderConfirmConfig", "EXP_RECE_UPDATE_ORDER"), ("OrderCancelConfig", "EXP_RECE_UPDATE_ORDER"),
-                     ("OrderResultQueryConfig", "EXP_RECE_SEARCH_ORDER_RESP"), ("RouteQueryConfig", "EXP_RECE_SEARCH_ROUTES") })
+        foreach (var (name, code) in new[] { ("OrderCreateConfig", ServiceCodes.OrderCreate), ("OrderUpdateConfig", ServiceCodes.OrderUpdate),
+                     ("OrderConfirmConfig", ServiceCodes.OrderConfirm), ("OrderCancelConfig", ServiceCodes.OrderCancel),
+                     ("OrderResultQueryConfig", ServiceCodes.OrderResultQuery), ("RouteQueryConfig", ServiceCodes.RouteQuery) })
         {
             settings[$"SfExpressConfig:ExpressDeliveryApiConfig:GeneralShipping:{name}:CnUrl"] = $"{sfServerUrl}/std/service";
             settings[$"SfExpressConfig:ExpressDeliveryApiConfig:GeneralShipping:{name}:ServiceCode"] = code;
