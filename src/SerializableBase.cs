@@ -60,8 +60,7 @@ namespace Bralaria.Express.Sf
             {
                 // 设置JavaScriptEncoder
                 var options = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-                string jsonString = JsonSerializer.Serialize(this, options);
-                return jsonString;
+                return JsonSerializer.Serialize(this, options);
             }
             catch (Exception e)
             {

@@ -225,14 +225,12 @@ public class WaybillApi : IWaybillApi
         _logger.LogInformation("运单号:" + waybillNo + " MsgData: " + pdfPushRequest.MsgData);
 
 
-        var pdfRequestParse = new PdfRequestParse
+        return new PdfRequestParse
         {
             PdfFileStream = pdfFileStream,
             FileName = fileName,
             WaybillNo = waybillNo
         };
-
-        return pdfRequestParse;
     }
 
 }

@@ -270,12 +270,11 @@ public class RegistrationInquiryApi(SfExpressDbContext dbContext, IRankCertWedaD
             //订单状态
             if (request.OrderStates == null || !request.OrderStates.Any())
             {
-                var errorresponse = new OrderStatePushResponse
+                return new OrderStatePushResponse
                 {
                     ReturnCode = "10000",
                     ReturnMsg = "request.OrderStates list length 0"
                 };
-                return errorresponse;
             }
 
             // 创建并填充OrderStateInfo列表
