@@ -1,4 +1,5 @@
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
 using System.Text;
 using System.Text.Json;
 using Belnoria.WedaDataSource.Services.Belnoria;
@@ -10,6 +11,8 @@ using Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry.OrderStatePush;
 using Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry.RoutePush;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
 
 namespace Bralaria.Express.Sf.Tests;
 
@@ -30,6 +33,25 @@ public class DatabaseTests : IDisposable
             .ToListAsync());
         Assert.Equal(new[] { "ApiUserInfos", "BaseEntitys", "ExpressInfo", "ExpressPdfDownLoadUrls", "ExpressPdfInfos", "OrderStateInfos", "WaybillRouteInfos", "__EFMigrationsHistory" },
             tables.Order(StringComparer.Ordinal));
+    }
+
+    /// <summary>A logger provider of the back end's that counts its instances and how many of them were disposed.</summary>
+    private sealed class CountingLoggerProvider : ILoggerProvider
+    {
+        public static int Created, Disposed;
+        private bool _disposed;
+        public CountingLoggerProvider() => Interlocked.Increment(ref Created);
+        public ILogger CreateLogger(string categoryName) => NullLogger.Instance;
+        public void Dispose() { if (!_disposed) Interlocked.Increment(ref Disposed); _disposed = true; }
+    }
+
+    [Fact]
+    public void Registration_DisposesTheServicesItMigratesWith()
+    {
+        using var host = new SfExpressTestHost(addServices: services => services.AddSingleton<ILoggerProvider, CountingLoggerProvider>());
+
+        Assert.Equal(1, CountingLoggerProvider.Created);
+        Assert.Equal(1, CountingLoggerProvider.Disposed);
     }
 
     [Fact]
@@ -110,6 +132,19 @@ public class DatabaseTests : IDisposable
             Assert.Equal("10000", response.ReturnCode);
         }
         Assert.Equal(0, await _host.InDb(db => db.OrderStateInfos.CountAsync()));
+    }
+
+    [Fact]
+    public async Task Pushes_UnderACultureWithAnotherCalendar_KeepSfsTimes()
+    {
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH"); // flows into this test's awaited calls only
+        var routes = new RoutePushRequest { Body = new Body { WaybillRoutes = [Route("50", "2024-08-08 09:00:00")] } };
+        var states = new OrderStatePushRequest { RequestId = Guid.NewGuid().ToString(), OrderStates = [State()] };
+
+        Assert.Equal("0000", (await _host.InScope(p => p.GetRequiredService<IRegistrationInquiryApi>().RoutePushAsync(routes))).ReturnCode);
+        Assert.Equal("0000", (await _host.InScope(p => p.GetRequiredService<IRegistrationInquiryApi>().OrderStatePushAsync(states))).ReturnCode);
+        Assert.Equal(new DateTime(2024, 8, 8, 9, 0, 0), (await _host.InDb(db => db.WaybillRouteInfos.SingleAsync())).AcceptTime);
+        Assert.Equal(new DateTime(2024, 8, 8, 10, 0, 0), (await _host.InDb(db => db.OrderStateInfos.SingleAsync())).TimeStamp);
     }
 
     private const string PdfFileName = "CLI001_REQ1_SF1000000001_fm_150_standard_CLI001_DATA1_U1_P1.pdf";

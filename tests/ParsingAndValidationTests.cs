@@ -1,6 +1,9 @@
 using System.ComponentModel.DataAnnotations;
+using System.Globalization;
+using System.Text.Json;
 using Bralaria.Express.Sf;
 using Bralaria.Express.Sf.BasicGeneralAPI.Waybill.PdfPush;
+using Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping.RouteQuery;
 using Bralaria.Express.Sf.Utils.Config;
 using Microsoft.Extensions.Configuration;
 
@@ -29,6 +32,23 @@ public class ParsingAndValidationTests
     public void PdfFileNameParser_RejectsANameOfTheWrongForm(string fileName)
     {
         Assert.Throws<ArgumentException>(() => PdfFileNameParser.Parse(fileName));
+    }
+
+    [Fact]
+    public void Route_WrittenUnderACultureWithAnotherTimeSeparator_KeepsTheFixedPatternAndReadsBack()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("fi-FI");
+        try
+        {
+            var json = JsonSerializer.Serialize(new Route { AcceptTime = new DateTime(2024, 8, 8, 9, 0, 0), OpCode = "50", Remark = "顺丰已收件" });
+            Assert.Contains("\"acceptTime\":\"2024-08-08 09:00:00\"", json);
+            Assert.Equal(new DateTime(2024, 8, 8, 9, 0, 0), JsonSerializer.Deserialize<Route>(json).AcceptTime);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

@@ -3,6 +3,7 @@ using Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using SfExpressServer;
 
 namespace Bralaria.Express.Sf.Tests;
@@ -21,7 +22,8 @@ public sealed class SfExpressTestHost : IDisposable
     public ServiceProvider Services { get; }
 
     /// <param name="sfServerUrl">base URL of the SF Express server replacement; null where no call goes to SF</param>
-    public SfExpressTestHost(string sfServerUrl = null, string secret = Secret)
+    /// <param name="addServices">what the back end registers before the library</param>
+    public SfExpressTestHost(string sfServerUrl = null, string secret = Secret, Action<IServiceCollection> addServices = null)
     {
         var server = Environment.GetEnvironmentVariable("SF_TEST_MYSQL")
             ?? throw new InvalidOperationException("Set SF_TEST_MYSQL to a MariaDB connection string without a database, see README.md");
@@ -46,7 +48,8 @@ public sealed class SfExpressTestHost : IDisposable
             settings[$"SfExpressConfig:ExpressDeliveryApiConfig:GeneralShipping:{name}:ServiceCode"] = code;
         }
         var configuration = new ConfigurationBuilder().AddInMemoryCollection(settings).Build();
-        var services = new ServiceCollection().AddLogging();
+        var services = new ServiceCollection().AddLogging(logging => logging.AddFakeLogging());
+        addServices?.Invoke(services);
         services.AddSfExpressServiceCollection(configuration);
         Services = services.BuildServiceProvider();
     }

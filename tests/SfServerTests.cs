@@ -101,6 +101,7 @@ public class SfServerTests(SfServerFixture fixture) : IClassFixture<SfServerFixt
             Assert.Equal("A1000", created.ApiResultCode);
             var waybillNo = Assert.Single(created.ApiResultData.MsgData.WaybillNoInfoList).WaybillNo;
             Assert.StartsWith("SF", waybillNo);
+            Assert.Contains(p.GetFakeLogCollector().GetSnapshot(), log => log.Message.Contains("ApiName:CreateOrder\n")); // the API's name, as logged
 
             var confirmed = await api.ConfirmOrder(RequestId(), new OrderConfirmRequest { OrderId = orderId, DealType = 1 });
             Assert.Equal(1, confirmed.ApiResultData.MsgData.ResStatus);

@@ -66,7 +66,8 @@ public static class ServiceCollectionExtensions
             });
 
             // 在应用启动时尝试迁移或创建数据库
-            using (var scope = services.BuildServiceProvider().CreateScope())
+            using (var serviceProvider = services.BuildServiceProvider())
+            using (var scope = serviceProvider.CreateScope())
             {
                 var dbContext = scope.ServiceProvider.GetRequiredService<SfExpressDbContext>();
                 dbContext.MigrateDatabase();

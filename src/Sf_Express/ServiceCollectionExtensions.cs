@@ -64,7 +64,8 @@ public static class ServiceCollectionExtensions
         }, ServiceLifetime.Scoped, ServiceLifetime.Scoped);
 
         // 迁移数据库
-        using (var scope = services.BuildServiceProvider().CreateScope())
+        using (var serviceProvider = services.BuildServiceProvider())
+        using (var scope = serviceProvider.CreateScope())
         {
             var dbContext = scope.ServiceProvider.GetRequiredService<SfExpressDbContext>();
             dbContext.MigrateDatabase();

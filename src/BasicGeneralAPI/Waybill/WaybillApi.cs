@@ -83,7 +83,7 @@ public class WaybillApi : IWaybillApi
             throw new SfException("MethodBase.GetCurrentMethod() failed");
         }
 
-        var apiName = currentMethod.Name;
+        var apiName = nameof(CloudPrintToPdf);
         if (cloudPrintRequest.CloudPrintWayBills == null)
         {
             throw new SfException("CloudPrintWayBills is null");

@@ -86,7 +86,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 throw new SfException("MethodBase.GetCurrentMethod() failed");
             }
 
-            string apiName = methodBase.Name;
+            string apiName = nameof(CreateOrder);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderCreateRequest.OrderId + "\nRequestUrl:" + requestUrl
                  + "\nRequestContent:" + apiRequest.ToJson() + "\nResponse:" + apiResult);
@@ -172,7 +172,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 throw new SfException("MethodBase.GetCurrentMethod() failed");
             }
 
-            string apiName = methodBase.Name;
+            string apiName = nameof(UpdateOrder);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderUpdateRequest.OrderId + "\nRequestUrl:" + requestUrl
                 + "\nRequestContent:" + apiRequest.ToJson() + "\nResponse:" + apiResult);
@@ -259,7 +259,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 throw new SfException("MethodBase.GetCurrentMethod() failed");
             }
 
-            string apiName = methodBase.Name;
+            string apiName = nameof(ConfirmOrder);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderConfirmRequest.OrderId + "\nRequestUrl:" + requestUrl
                   + "\nRequestContent:" + apiRequest.ToJson() + "\nResponse:" + apiResult);
@@ -349,7 +349,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                     throw new SfException("MethodBase.GetCurrentMethod() failed");
                 }
 
-                string apiName = methodBase.Name;
+                string apiName = nameof(CancelOrder);
 
                 _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderCancelRequest.OrderId + "\nRequestUrl:" + requestUrl
                      + "\nRequestContent:" + apiRequest.ToJson() + "\nResponse:" + apiResult);
@@ -448,7 +448,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 throw new SfException("MethodBase.GetCurrentMethod() failed");
             }
 
-            string apiName = methodBase.Name;
+            string apiName = nameof(QueryOrderResult);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderResultQueryRequest.OrderId + "\nRequestUrl:" + requestUrl
                  + "\nRequestContent:" + apiRequest.ToJson() + "\nResponse:" + apiResult);
@@ -536,7 +536,7 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 throw new SfException("MethodBase.GetCurrentMethod() failed");
             }
 
-            string apiName = methodBase.Name;
+            string apiName = nameof(QueryRoute);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nTrackingNumber:" + routeQueryRequest.TrackingNumber.First() + "\nRequestUrl:" + requestUrl
                    + "\nRequestContent:" + apiRequest.ToJson() + "\nResponse:" + apiResult);

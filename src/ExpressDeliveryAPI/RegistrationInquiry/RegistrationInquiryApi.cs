@@ -5,6 +5,7 @@ using Bralaria.Express.Sf.DbContexts.SfExpressDb;
 using Bralaria.Express.Sf.DbContexts.SfExpressDb.Entities;
 using Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry.OrderStatePush;
 using Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry.RoutePush;
+using System.Globalization;
 using System.Text.Json;
 
 namespace Bralaria.Express.Sf.ExpressDeliveryAPI.RegistrationInquiry;
@@ -204,7 +205,7 @@ public class RegistrationInquiryApi(SfExpressDbContext dbContext, IRankCertWedaD
                 {
                     _logger.LogWarning(route.ToString());
                     //处理每个路由信息。例如，保存到数据库或执行其他业务逻辑。
-                    DateTime acceptTime = DateTime.Parse(route.AcceptTime);
+                    DateTime acceptTime = DateTime.Parse(route.AcceptTime, CultureInfo.InvariantCulture);
                     var routeOperation = _operations.TryGetValue(int.Parse(route.OpCode), out var operation)
                         ? operation : new RouteOperation("未知状态", "未知操作) ");
 
@@ -281,7 +282,7 @@ public class RegistrationInquiryApi(SfExpressDbContext dbContext, IRankCertWedaD
             List<OrderStateInfo> orderStates = request.OrderStates.Select(orderState => new OrderStateInfo
             {
                 RequestId = Guid.Parse(request.RequestId),
-                TimeStamp = DateTime.Parse(orderState.LastTime),
+                TimeStamp = DateTime.Parse(orderState.LastTime, CultureInfo.InvariantCulture),
                 WaybillNo = orderState.WaybillNo,
                 OrderNo = orderState.OrderNo,
                 OrderStateCode = orderState.OrderStateCode,
