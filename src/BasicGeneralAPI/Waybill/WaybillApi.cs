@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Text.Json;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
@@ -75,14 +74,6 @@ public class WaybillApi : IWaybillApi
         var responseString =
             await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
         // Fetch the name of the current method and store it in a local variable
-        MethodBase? currentMethod = MethodBase.GetCurrentMethod();
-
-        // Check if currentMethod is not null before accessing its Name property
-        if (currentMethod == null)
-        {
-            throw new SfException("MethodBase.GetCurrentMethod() failed");
-        }
-
         var apiName = nameof(CloudPrintToPdf);
         if (cloudPrintRequest.CloudPrintWayBills == null)
         {

@@ -79,13 +79,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
 
             string apiResult = await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
 
-            var methodBase = System.Reflection.MethodBase.GetCurrentMethod();
-
-            if (methodBase is null)
-            {
-                throw new SfException("MethodBase.GetCurrentMethod() failed");
-            }
-
             string apiName = nameof(CreateOrder);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderCreateRequest.OrderId + "\nRequestUrl:" + requestUrl
@@ -164,13 +157,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             }
 
             string apiResult = await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
-
-            var methodBase = System.Reflection.MethodBase.GetCurrentMethod();
-
-            if (methodBase is null)
-            {
-                throw new SfException("MethodBase.GetCurrentMethod() failed");
-            }
 
             string apiName = nameof(UpdateOrder);
 
@@ -251,13 +237,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             }
 
             string apiResult = await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
-
-            var methodBase = System.Reflection.MethodBase.GetCurrentMethod();
-
-            if (methodBase is null)
-            {
-                throw new SfException("MethodBase.GetCurrentMethod() failed");
-            }
 
             string apiName = nameof(ConfirmOrder);
 
@@ -341,13 +320,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
                 }
 
                 string apiResult = await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
-
-                var methodBase = System.Reflection.MethodBase.GetCurrentMethod();
-
-                if (methodBase is null)
-                {
-                    throw new SfException("MethodBase.GetCurrentMethod() failed");
-                }
 
                 string apiName = nameof(CancelOrder);
 
@@ -441,13 +413,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
 
             string apiResult = await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
 
-            var methodBase = System.Reflection.MethodBase.GetCurrentMethod();
-
-            if (methodBase is null)
-            {
-                throw new SfException("MethodBase.GetCurrentMethod() failed");
-            }
-
             string apiName = nameof(QueryOrderResult);
 
             _logger.LogInformation(message: "ApiLogger: " + "\nApiName:" + apiName + "\nApiRequestId:" + apiRequest.RequestId + "\nOrderId:" + orderResultQueryRequest.OrderId + "\nRequestUrl:" + requestUrl
@@ -528,13 +493,6 @@ namespace Bralaria.Express.Sf.ExpressDeliveryAPI.GeneralShipping
             }
 
             string apiResult = await SfHttpClient.PostFormDataAsync(requestUrl, apiRequest);
-
-            var methodBase = System.Reflection.MethodBase.GetCurrentMethod();
-
-            if (methodBase is null)
-            {
-                throw new SfException("MethodBase.GetCurrentMethod() failed");
-            }
 
             string apiName = nameof(QueryRoute);
 
